@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ShipController : MonoBehaviour
+{
+    public static bool shallowWater;
+}
