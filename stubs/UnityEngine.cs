@@ -86,7 +86,7 @@ namespace UnityEngine
             T component = new T();
             component.gameObject = this;
             components.Add(component);
-            if (EngineHost.running && activeInHierarchy && component is MonoBehaviour behaviour)
+            if (component is MonoBehaviour behaviour && EngineHost.running && activeInHierarchy)
                 behaviour.Activate();
             return component;
         }
