@@ -100,6 +100,8 @@ public class LevelTests : GameTest
         PlayGamesPlatform.Instance.Authenticate(signedIn => { });
         PlayerPrefs.SetInt(StaticVariables.prefs_Lvls, 3);
         Level(3);
+        Dock("PickUp");
+        Scenes.Run(8);
         PassRoute();
         Scenes.Run(1);
         Dock("Drop");
@@ -143,6 +145,8 @@ public class LevelTests : GameTest
     public void AFailedLevelShowsItsOwnReason(string ending, string reason, string typed)
     {
         PlayerPrefs.SetInt("SHIPSIMULATOR", 450);
+        // What the last level left behind is cleared when this one starts.
+        GameManager.AllStarsCollected = Trig_LC.IsHit = TimeManager.timerfalse = StaticVariables.sv_levelFailed = true;
         Level(2);
         if (ending == "no stars")
             Dock("Drop");

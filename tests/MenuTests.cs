@@ -95,8 +95,8 @@ public class MenuTests : GameTest
         Scenes.Run(1);
         Assert.Equal("Sign Out", Manager.Text_GPlus.text);
         BtnAct_AdsRelatedScript.myScript.Authenticate();
-        Scenes.Run(3);
         Assert.Equal("Sign In", Manager.SignIn.text);
+        Scenes.Run(3);
         Assert.Equal("Sign In", Manager.Text_GPlus.text);
     }
 
