@@ -59,8 +59,9 @@ public class MenuTests : GameTest
     public void ReturningToTheMenuOpensThePageTheLevelOrShipSelectAskedFor()
     {
         PlayerPrefs.SetInt(StaticVariables.prefs_Lvls, 3);
-        StaticVariables.sv_goToLvl = true;
-        Menu();
+        Level(2);
+        GameManager.Instance.GoToLevelSelect();
+        Scenes.Run(0.5f);
         Assert.Equal(new[] { "LvlSel_Setup" }, PagesUp());
         Assert.Equal(new[] { "Level_Icon2" }, Manager.Levels_Icons.Where(icon => icon.activeSelf).Select(icon => icon.name));
         Assert.False(StaticVariables.sv_goToLvl);
@@ -76,8 +77,9 @@ public class MenuTests : GameTest
         // The daily bonus is offered 3 s after coming back, and only once a day.
         for (int visit = 1; visit <= 2; visit++)
         {
-            StaticVariables.sv_goToMenu = true;
-            Menu();
+            Level(2);
+            GameManager.Instance.GoToMenu();
+            Scenes.Run(0.5f);
             Assert.Equal(new[] { "Menu_Setup" }, PagesUp());
             Scenes.Run(3);
             Assert.Equal(visit == 1, Manager.DailyBonusPage.activeSelf);
