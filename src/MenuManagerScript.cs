@@ -512,6 +512,7 @@ public class MenuManagerScript : MonoBehaviour {
 
     public void RequestAd()
     {
-        AdsManager.Instance.ShowRewardedVideo(RewardType.Coins);
+        if (AdsManager.Instance)
+            AdsManager.Instance.ShowRewardedVideo(RewardType.Coins);
     }
 }

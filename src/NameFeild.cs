@@ -48,8 +48,8 @@ public class NameFeild : MonoBehaviour
     }
     void OnGUI()
     {
-        // Keyboard text is only taken while the current name is under 10 characters.
-        if (StringToEdit.Length < 10)
+        // Keyboard text is only taken while it is 10 characters or fewer.
+        if (keyboard.text.Length <= maxCharacters)
         {
             StringToEdit = keyboard.text;
         }

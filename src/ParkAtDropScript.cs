@@ -46,8 +46,7 @@ public class ParkAtDropScript : MonoBehaviour
     public void ParkCheck()
     {
         // The ship is frozen and the result depends on stars: passengers drop off and the level
-        // completes, otherwise the level fails. It runs again on every enter while both ends are
-        // inside.
+        // completes, otherwise the level fails. The collider then turns off so this runs once.
         if (ShipFront && ShipBack)
         {
             my_ship.isKinematic = true;
@@ -63,6 +62,7 @@ public class ParkAtDropScript : MonoBehaviour
                 StaticVariables.sv_levelFailed = true;
                 GameManager.Instance.LevelFail();
             }
+            GetComponent<BoxCollider>().enabled = false;
 
         }
     }

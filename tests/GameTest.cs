@@ -28,6 +28,7 @@ public abstract class GameTest : IDisposable
         StaticVariables.sv_goToLvl = StaticVariables.sv_goToStore = StaticVariables.sv_goToMenu = false;
         ShipSelectionManager.IsFrom_ShipSel = false;
         Advertisement.isInitialized = false;
+        AdsManager.Instance = null;
         BillingService.paysForTests = false;
         PlayGamesPlatform.Instance.SignOut();
         PlayGamesPlatform.Instance.unlockedAchievements.Clear();

@@ -149,6 +149,18 @@ public class MenuTests : GameTest
     }
 
     [Fact]
+    public void TheFreeCoinsAdButtonDoesNothingInAMenuWithoutAdsManager()
+    {
+        Scenes.Menu();
+        Object.Destroy(Find("Services").GetComponent<AdsManager>());
+        EngineHost.Start();
+        Scenes.Run(0.5f);
+        Manager.ShowFreeCoinsPage();
+        Manager.RequestAd();
+        Assert.Equal(0, StoreManager.GetCash());
+    }
+
+    [Fact]
     public void UnpaidPurchasesReachBillingAndChangeNothing()
     {
         Menu();
