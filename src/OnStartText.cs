@@ -26,13 +26,13 @@ public class OnStartText : MonoBehaviour {
 		// The three cases are exclusive. When none matches (hit and time up together), mytext
 		// keeps its Inspector value.
 		if (!GameManager.AllStarsCollected && !Trig_LC.IsHit && TimeManager.timerfalse == false) {
-			mytext = ("All Stars are not Collected!").ToString ();
+			mytext = "All Stars are not Collected!";
 		}
 		if ((Trig_LC.IsHit && TimeManager.timerfalse == false && GameManager.AllStarsCollected == false) || (Trig_LC.IsHit && TimeManager.timerfalse == false && GameManager.AllStarsCollected == true)) {
-			mytext = ("Avoid Hitting Opponent Ships!").ToString ();
+			mytext = "Avoid Hitting Opponent Ships!";
 		}
 		if ((TimeManager.timerfalse == true && Trig_LC.IsHit == false && GameManager.AllStarsCollected == false) || (TimeManager.timerfalse == true && Trig_LC.IsHit == false && GameManager.AllStarsCollected == true)) {
-			mytext = ("TimeUp! You can Do Better.").ToString ();
+			mytext = "TimeUp! You can Do Better.";
 		}
 		Mytextis=mytext.ToCharArray();
 		Debug.Log("Emantav::" +Mytextis);
