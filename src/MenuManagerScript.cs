@@ -258,31 +258,22 @@ public class MenuManagerScript : MonoBehaviour {
         iTween.FadeTo(PreMenu_Btns[0].gameObject, iTween.Hash("alpha", 1f, "time", 0.5f, "delay", 0.3f, "easetype", iTween.EaseType.spring));
         // Slides button 1 to local x 190 over 1 s, starting after 0.75 s.
         iTween.MoveTo(PreMenu_Btns[1].gameObject, iTween.Hash("x", 190f, "time", 1f, "delay", 0.75f, "islocal", true, "easetype", iTween.EaseType.linear));
-        float delay = 0;
-        for (int i = 0; i < PreMenu_Btns.Length; i++)
-        {
-            delay++;
-        }
     }
     public void Title_Menu_Go()
     {
-        float delay = 0;
         for (int i = 0; i < PreMenu_Btns.Length; i++)
         {
             // All title buttons shrink together with no stagger.
             iTween.ScaleTo(PreMenu_Btns[i].gameObject, iTween.Hash("x", 0f, "y", 0f, "time", 0.2f, "delay", 0.0f, "easetype", iTween.EaseType.spring));
-            delay++;
         }
     }
 
     public void Title_Page_Go()
     {
-        float delay = 0;
         for (int i = 0; i < PreMenu_Btns.Length; i++)
         {
             // Zero time hides the title instantly when Start jumps straight to level select.
             iTween.ScaleTo(PreMenu_Btns[i].gameObject, iTween.Hash("x", 0f, "y", 0f, "time", 0f, "delay", 0.0f, "easetype", iTween.EaseType.spring));
-            delay++;
         }
     }
 
@@ -380,14 +371,12 @@ public class MenuManagerScript : MonoBehaviour {
         // Button 3 stays disabled while the page hides. LvlSel_Come, LvlSel_Only and Menuu_Go
         // re-enable it.
         LevelSel_Btns[3].GetComponent<Button>().interactable = false;
-        float delay = 0;
         for (int i = 0; i < LevelSel_Btns.Length; i++)
         {
             // Levels_Icons is indexed by the LevelSel_Btns counter, so it must be at least as
             // long.
             iTween.ScaleTo(Levels_Icons[i].gameObject, iTween.Hash("x", 0f, "y", 0f, "time", 0f, "delay", 0, "easetype", iTween.EaseType.linear));
             iTween.ScaleTo(LevelSel_Btns[i].gameObject, iTween.Hash("x", 0f, "y", 0f, "time", 0.1f, "delay", .1f, "easetype", iTween.EaseType.linear));
-            delay++;
         }
         // The page is deactivated at 0.25 s, after the 0.1 s shrink that started at 0.1 s has
         // finished at 0.2 s.
