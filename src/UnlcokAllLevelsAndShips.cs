@@ -10,7 +10,7 @@ public class UnlcokAllLevelsAndShips : MonoBehaviour
     /// <summary>
     /// Static, so alternation survives across instances; 0 means the next open offers levels.
     /// </summary>
-    static         int temp = 0;
+    static         int nextOffer = 0;
 
     public static UnlcokAllLevelsAndShips Instance = null;
 
@@ -35,15 +35,15 @@ public class UnlcokAllLevelsAndShips : MonoBehaviour
 
     public void ShowUnlockPopup(string Msg = "Unlock All Levels")
     {
-        if (temp == 0)
+        if (nextOffer == 0)
         {
             Msg = "Unlock All Levels";
-            temp = temp + 1;
+            nextOffer = nextOffer + 1;
         }
         else
         {
             Msg = "Unlock All Ships";
-            temp = 0;
+            nextOffer = 0;
         }
 
 
