@@ -14,15 +14,15 @@ public class ParkAtDropScript : MonoBehaviour
         my_ship = GameObject.FindGameObjectWithTag("Vehicle").gameObject.GetComponent<Rigidbody>();
     }
 
-    void OnTriggerEnter(Collider Cold)
+    void OnTriggerEnter(Collider other)
     {
 
-        if (Cold.gameObject.name == "ShipBack")
+        if (other.gameObject.name == "ShipBack")
         {
             ShipBack = true;
 
         }
-        if (Cold.gameObject.name == "ShipFront")
+        if (other.gameObject.name == "ShipFront")
         {
             ShipFront = true;
         }
@@ -30,14 +30,14 @@ public class ParkAtDropScript : MonoBehaviour
         ParkCheck();
     }
 
-    void OnTriggerExit(Collider Cold)
+    void OnTriggerExit(Collider other)
     {
-        if (Cold.gameObject.name == "ShipBack")
+        if (other.gameObject.name == "ShipBack")
         {
             ShipBack = false;
             Debug.Log("shipBack Exit");
         }
-        if (Cold.gameObject.name == "ShipFront")
+        if (other.gameObject.name == "ShipFront")
         {
             ShipFront = false;
             Debug.Log("shipBack Exit");
